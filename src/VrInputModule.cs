@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class VrInputModule : MonoBehaviour
+{
+    public static VrInputModule instance;
+
+    void Awake()
+    {
+        instance = this;
+    }
+}
