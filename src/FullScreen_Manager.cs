@@ -121,6 +121,7 @@ public class FullScreen_Manager : MonoBehaviour
                     show = false;
 
                 }
+                Controlls2D.SetActive(show);
 
 
 

@@ -21,13 +21,13 @@ public class IconMove : MonoBehaviour
 
     void OnEnable()
     {
-        // Runs on every enable; CanvasHide is deactivated six seconds after each activation.
+        // Runs on every enable; CanvasHide is deactivated five seconds after each activation.
         StartCoroutine(RemoveAfterSeconds(5, CanvasHide));
     }
 
     System.Collections.IEnumerator RemoveAfterSeconds(int seconds, GameObject obj)
     {
-        yield return new WaitForSeconds(6);
+        yield return new WaitForSeconds(seconds);
         // Disabling this object before the wait ends stops the coroutine, so the canvas stays
         // visible.
         obj.SetActive(false);

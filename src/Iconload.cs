@@ -25,13 +25,12 @@ public void Awake()
     }
     private void OnEnable()
     {
-        // Each enable starts a new timer; RemoveAfterSeconds multiplies 20 by 3, so CanvasHide is
-        // hidden 60 seconds later.
+        // Each enable starts a new timer, so CanvasHide is hidden 20 seconds later.
         StartCoroutine(RemoveAfterSeconds(20, CanvasHide));
     }
     private IEnumerator RemoveAfterSeconds(int seconds, GameObject obj)
     {
-        yield return new WaitForSeconds(seconds*3);
+        yield return new WaitForSeconds(seconds);
         obj.SetActive(false);
     }
 

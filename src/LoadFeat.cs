@@ -69,7 +69,7 @@ public class LoadFeat : MonoBehaviour
     {
         // Looked up by exact name every frame; Content becomes null when no object has that name.
         Content = GameObject.Find("Video_Project_Template(Clone)11");
-        Cars.gameObject.SetActive(true);
+        Content.gameObject.SetActive(true);
     }
 
 }

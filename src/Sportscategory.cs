@@ -175,6 +175,7 @@ public class Sportscategory : MonoBehaviour
             BasketBallob10.SetActive(false);
             yankeeob11 = GameObject.Find("Video_Project_Template(Clone)10");
             yankeeob11.SetActive(false);
+            Formula1 = GameObject.Find("Video_Project_Template(Clone)11");
             //Animals
             Animal = GameObject.Find("Video_Project_Template(Clone)14");
             Animal.SetActive(false);
