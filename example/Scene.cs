@@ -46,7 +46,7 @@ public static class Scene
         Add<AppController>("AppController");
         Add<VRUIInputModule>("VRUIInputModule");
         var reinit = Add<ReInitialized>("ReInitialized");
-        var eye = Add<EyeRaycaster>("EyeRaycaster");
+        Add<EyeRaycaster>("EyeRaycaster");
         Add<VrInputModule>("VrInputModule");
 
         var canvas2D = Add<Canvas>("Canvas2D", null, true);

@@ -339,13 +339,11 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public int width, height;
-
         /// <summary>Reads an image file; throws when it is not an image.</summary>
         internal static Texture2D Read(string path)
         {
-            var image = StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(path));
-            return new Texture2D { name = Path.GetFileNameWithoutExtension(path), width = image.Width, height = image.Height };
+            StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(path));
+            return new Texture2D { name = Path.GetFileNameWithoutExtension(path) };
         }
     }
 

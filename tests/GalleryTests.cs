@@ -141,16 +141,17 @@ public class GalleryTests
     public void FeaturedViewShowsItsTileAndTurnsThePanels(string show, string back, int tile)
     {
         Build();
-        Run("click " + show);
+        string output = Run("click " + show);
         Assert.True(Tile(tile).activeInHierarchy);
         Assert.Equal(60, Angles("MenaApp").y);
         Assert.Equal(60, Angles("VideoDetails").y);
 
-        Run("click " + back);
+        output += Run("click " + back);
         Assert.False(Tile(tile).activeInHierarchy);
         Assert.Equal(0, Angles("MenaApp").y);
         Assert.Equal(0, Angles("VideoDetails").y);
         Assert.True(Active("Menu2"));
+        Assert.DoesNotContain("Exception", output);
     }
 
     [Theory]
