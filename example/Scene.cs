@@ -256,8 +256,9 @@ public static class Scene
 
 /// <summary>
 /// The part that the SDK template's gallery browser plays: once App is initialized it gives each
-/// catalogue project a tile, then shows Sportscategory; whenever ReInitialized.refresh is set it
-/// hands every tile its project, reading the catalogue anew after the first time.
+/// catalogue project a tile, and shows Sportscategory while AppController is in the menu state;
+/// whenever ReInitialized.refresh is set it hands every tile its project, reading the catalogue
+/// anew after the first time.
 /// </summary>
 public class Gallery : MonoBehaviour
 {
@@ -273,10 +274,9 @@ public class Gallery : MonoBehaviour
     void Update()
     {
         if (tiles == null && App.GetProjects() != null)
-        {
             tiles = App.GetProjects().Select((id, i) => Tile(i)).ToList();
+        if (tiles != null && AppController.instance.state == "Menu")
             sports.Show(true);
-        }
         if (tiles == null || !ReInitialized.instance.refresh) return;
         if (refreshed)
             App.Initialize((success, error) => { if (success) App.DownloadAllTextures((ok, e) => { }); }, true, false);

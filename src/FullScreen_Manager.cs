@@ -64,13 +64,13 @@ public class FullScreen_Manager : MonoBehaviour
 				string format = "D1";
 				// If the total is under ten minutes, both times show as two-digit minutes, e.g.
 				// 03:05 / 07:40. Otherwise only elapsed time is shown.
-				if (total.Minutes < 10)
+				if (total.TotalMinutes < 10)
 						format = "D2";
 
-				if (total.Minutes < 10)
+				if (total.TotalMinutes < 10)
 						CurrentTime.text = string.Format ("{0:" + format + "}:{1:D2} / {2:" + format + "}:{3:D2}", current.Minutes, current.Seconds, total.Minutes, total.Seconds);
 				else
-						CurrentTime.text = string.Format ("{0:" + format + "}:{1:D2}", current.Minutes, current.Seconds);
+						CurrentTime.text = string.Format ("{0:" + format + "}:{1:D2}", (int)current.TotalMinutes, current.Seconds);
 
 
 

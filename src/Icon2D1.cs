@@ -129,6 +129,7 @@ public class Icon2D1 : MonoBehaviour
     {
         // Runs every frame so the canvas follows whichever camera is Camera.main after a camera
         // change.
-        ToodButon.GetComponent<Canvas>().worldCamera = Camera.main;
+        if (ToodButon != null)
+            ToodButon.GetComponent<Canvas>().worldCamera = Camera.main;
     }
 }

@@ -44,9 +44,11 @@ public class ProjectButton : MonoBehaviour
         textTitle.text = Headjack.App.GetTitle(videoProjectId);
 
         Headjack.App.VideoMetadata metadata = Headjack.App.GetVideoMetadata(videoProjectId);
-        // With no metadata, the duration text keeps whatever it showed before.
+        // With no metadata, the duration text is cleared.
         if (metadata != null)
             textDuration.text = metadata.DurationMMSS;
+        else
+            textDuration.text = "";
 
         Texture tx = Headjack.App.GetImage(videoProjectId, false);
         videoThumbnail.texture = tx;

@@ -55,6 +55,7 @@ public class ReInitialized : MonoBehaviour
             App.ShowMessage("(Down)Loading project thumbnails failed: " + error, 5);
             return;
         }
+        AppController.instance.EnterMenuState();
     }
 
     public void CheckForUpdates()

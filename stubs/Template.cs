@@ -18,6 +18,11 @@ public class AppController : MonoBehaviour
         Enter("LoadingApp", null);
     }
 
+    public void EnterMenuState()
+    {
+        Enter("Menu", null);
+    }
+
     public void EnterVideoDetailsState(string id)
     {
         Enter("VideoDetails", id);

@@ -55,7 +55,7 @@ public class GalleryTests
     {
         string output = Build();
 
-        Assert.Equal("LoadingApp", AppController.instance.state);
+        Assert.Equal("Menu", AppController.instance.state);
         Assert.Equal(81, App.GetProjects().Length);
         Assert.Equal(81, Engine.objects.Count(o => o.tag == "Clone0"));
         Assert.Equal(menuTiles, ActiveTiles());
