@@ -275,7 +275,7 @@ public class Gallery : MonoBehaviour
     {
         if (tiles == null && App.GetProjects() != null)
             tiles = App.GetProjects().Select((id, i) => Tile(i)).ToList();
-        if (tiles != null && AppController.instance.state == "Menu")
+        if (AppController.instance.state == "Menu")
             sports.Show(true);
         if (tiles == null || !ReInitialized.instance.refresh) return;
         if (refreshed)
