@@ -308,113 +308,83 @@ public class Sportscategory : MonoBehaviour
             Lustiniana.SetActive(false);
 
             //Templates
-            Button TurismoTemplate = TravB1.GetComponent<Button>();
             // Each listener is added once here. Start does not run again when the object is
             // re-enabled, so no handler ends up attached twice.
-            TurismoTemplate.onClick.AddListener(BtTravel);
+            TravB1.onClick.AddListener(BtTravel);
 
-            Button BTntuck = BackTravB1.GetComponent<Button>();
-            BTntuck.onClick.AddListener(BacTravel);
+            BackTravB1.onClick.AddListener(BacTravel);
 
             //Cities name
-            Button buttoCities = Cities.GetComponent<Button>();
-            buttoCities.onClick.AddListener(BTCities);
+            Cities.onClick.AddListener(BTCities);
 
             //Cities back name
-            Button BetoBackCities = BackCities.GetComponent<Button>();
-            BetoBackCities.onClick.AddListener(BKCities);
+            BackCities.onClick.AddListener(BKCities);
             //sport
-            Button btn = SportButton.GetComponent<Button>();
-            btn.onClick.AddListener(SportCategory);
+            SportButton.onClick.AddListener(SportCategory);
             //Music
-            Button music = MusicB1.GetComponent<Button>();
-            music.onClick.AddListener(B1Music);
+            MusicB1.onClick.AddListener(B1Music);
             //Back Music
-            Button BackMusik = BackMusic.GetComponent<Button>();
-            BackMusik.onClick.AddListener(MusiBack);
+            BackMusic.onClick.AddListener(MusiBack);
             //Back Sport
-            Button Back = BackSport.GetComponent<Button>();
-            Back.onClick.AddListener(BackSportButton);
+            BackSport.onClick.AddListener(BackSportButton);
 
             //Travel
 
-            Button TRAVEL = TravleB1.GetComponent<Button>();
-            TRAVEL.onClick.AddListener(B1travel);
+            TravleB1.onClick.AddListener(B1travel);
             //BTBack
-            Button BackTRAVEL = BackTravle.GetComponent<Button>();
-            BackTRAVEL.onClick.AddListener(BackTra);
+            BackTravle.onClick.AddListener(BackTra);
 
             //Animals
-            Button Animalbtton = Animalbtn.GetComponent<Button>();
-            Animalbtton.onClick.AddListener(BTNAnimal);
+            Animalbtn.onClick.AddListener(BTNAnimal);
             //Back
-            Button BackAnimalbtton = BackAnimal.GetComponent<Button>();
-            BackAnimalbtton.onClick.AddListener(BackAni);
+            BackAnimal.onClick.AddListener(BackAni);
 
             //Aviation
-            Button AVIATION = Aviation.GetComponent<Button>();
-            AVIATION.onClick.AddListener(Flight);
+            Aviation.onClick.AddListener(Flight);
             //Back
-            Button BAvi = BackAviation.GetComponent<Button>();
-            BAvi.onClick.AddListener(BackFlight);
+            BackAviation.onClick.AddListener(BackFlight);
 
             //WaterUnderSea
-            Button UnderSea = WaterUnder.GetComponent<Button>();
-            UnderSea.onClick.AddListener(WaterUnderSea);
+            WaterUnder.onClick.AddListener(WaterUnderSea);
             //Back
-            Button BackU = BackWaterUnder.GetComponent<Button>();
-            BackU.onClick.AddListener(BackWaterUnderSea);
+            BackWaterUnder.onClick.AddListener(BackWaterUnderSea);
 
             //Advegru
-            Button Adve = Adventure.GetComponent<Button>();
-            Adve.onClick.AddListener(ButtnAdv);
+            Adventure.onClick.AddListener(ButtnAdv);
             //Back
-            Button BAdv = BackAdventure.GetComponent<Button>();
-            BAdv.onClick.AddListener(BackAdv);
+            BackAdventure.onClick.AddListener(BackAdv);
 
             //Entertiment
-            Button Enter = Entertainment.GetComponent<Button>();
-            Enter.onClick.AddListener(Enterai);
+            Entertainment.onClick.AddListener(Enterai);
             //Back
-            Button BackE = BackEntertainment.GetComponent<Button>();
-            BackE.onClick.AddListener(BackEntertai);
+            BackEntertainment.onClick.AddListener(BackEntertai);
             //Featured Object
 
-            Button Copa = CopaAmerica.GetComponent<Button>();
-            Copa.onClick.AddListener(SportCopa);
+            CopaAmerica.onClick.AddListener(SportCopa);
 
-            Button BackC = BackCopa.GetComponent<Button>();
-            BackC.onClick.AddListener(BacSportCopa);
+            BackCopa.onClick.AddListener(BacSportCopa);
 
             //KittCat
-            Button Kit = Kittcat.GetComponent<Button>();
-            Kit.onClick.AddListener(BtKitt);
+            Kittcat.onClick.AddListener(BtKitt);
             //Em777
 
-            Button Em = Em777.GetComponent<Button>();
-            Em.onClick.AddListener(BtEm777);
+            Em777.onClick.AddListener(BtEm777);
             //Torifars
 
-            Button Tori = Torifars.GetComponent<Button>();
-            Tori.onClick.AddListener(BtTor);
+            Torifars.onClick.AddListener(BtTor);
             //Advegru
 
-            Button Adveg = Advegru.GetComponent<Button>();
-            Adveg.onClick.AddListener(BtAdve);
+            Advegru.onClick.AddListener(BtAdve);
 
             //Back
 
-            Button Back1 = BackKittcat.GetComponent<Button>();
-            Back1.onClick.AddListener(BckKitt);
+            BackKittcat.onClick.AddListener(BckKitt);
 
-            Button Baces = BackEm777.GetComponent<Button>();
-            Baces.onClick.AddListener(BcEm777);
+            BackEm777.onClick.AddListener(BcEm777);
 
-            Button BTori = BackTorifars.GetComponent<Button>();
-            BTori.onClick.AddListener(BcTor);
+            BackTorifars.onClick.AddListener(BcTor);
 
-            Button Badvg = BackAdvegru.GetComponent<Button>();
-            Badvg.onClick.AddListener(BcAdve);
+            BackAdvegru.onClick.AddListener(BcAdve);
         }
     }
 
