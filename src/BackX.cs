@@ -75,7 +75,7 @@ public class BackX : MonoBehaviour
 			BtnTOOD.gameObject.SetActive(false);
 			BtnTOOVR.gameObject.SetActive(true);
 			audiosource.Play();
-			RotationExit.GetComponent<Transform>().eulerAngles = new Vector3(0f, 0f, -90f);
+			RotationExit.transform.eulerAngles = new Vector3(0f, 0f, -90f);
 			EyeRaycaster.instance.Show(false);
 			Button2D.SetActive(false); MoveIcon.gameObject.SetActive(true);
 			ButtonIVR.SetActive(true);
@@ -83,11 +83,11 @@ public class BackX : MonoBehaviour
 			CustomCursor.SetActive(false);
 			VrInputModule.instance.enabled = false;
 			// Overlay canvases draw straight onto the screen, whatever the camera does.
-			Canvas2D.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceOverlay;
-			ExitMenaVR.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceOverlay;
+			Canvas2D.renderMode = RenderMode.ScreenSpaceOverlay;
+			ExitMenaVR.renderMode = RenderMode.ScreenSpaceOverlay;
 			Play_Detail2D.SetActive(true);
 			Play_Details.SetActive(false);
-			CanvasVideo.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceOverlay;
+			CanvasVideo.renderMode = RenderMode.ScreenSpaceOverlay;
 			VideoControler.transform.position = new Vector3(1150, 0, 0);
 			VideoControler.transform.localScale = new Vector3(2,2, 1);
 			// Hides the object holding BackX.instance. If that is this one, Update stops until it

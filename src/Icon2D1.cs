@@ -71,11 +71,11 @@ public class Icon2D1 : MonoBehaviour
         App.SetCamera(true, false);
         this.CustomCursor.SetActive(false);
         VrInputModule.instance.enabled = false;
-        Canvas2D.GetComponent<Canvas>().renderMode=RenderMode.ScreenSpaceCamera;
-        ExitMenaVR.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
+        Canvas2D.renderMode=RenderMode.ScreenSpaceCamera;
+        ExitMenaVR.renderMode = RenderMode.ScreenSpaceCamera;
         Play_Detail2D.SetActive(true);
         Play_Details.SetActive(false);
-        CanvasVideo.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
+        CanvasVideo.renderMode = RenderMode.ScreenSpaceCamera;
         // Position and scale are absolute values, so repeated calls give the same result;
         // IconVR.btnVR resets both.
         VideoControler.transform.position = new Vector3(1150f, 0f, 0f);
@@ -107,11 +107,11 @@ public class Icon2D1 : MonoBehaviour
                 App. SetCamera(true, false);
                 this.CustomCursor.SetActive(false);
                 VrInputModule.instance.enabled = false;
-                Canvas2D.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
-                ExitMenaVR.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
+                Canvas2D.renderMode = RenderMode.ScreenSpaceCamera;
+                ExitMenaVR.renderMode = RenderMode.ScreenSpaceCamera;
                 Play_Detail2D.SetActive(true);
                 Play_Details.SetActive(false);
-                CanvasVideo.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
+                CanvasVideo.renderMode = RenderMode.ScreenSpaceCamera;
                 VideoControler.transform.position = new Vector3(1150f, 0f, 0f);
                 VideoControler.transform.localScale = new Vector3(2f, 2f, 1);
                 if (!TextureIcon)
@@ -130,6 +130,6 @@ public class Icon2D1 : MonoBehaviour
         // Runs every frame so the canvas follows whichever camera is Camera.main after a camera
         // change.
         if (ToodButon != null)
-            ToodButon.GetComponent<Canvas>().worldCamera = Camera.main;
+            ToodButon.worldCamera = Camera.main;
     }
 }

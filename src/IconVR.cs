@@ -83,8 +83,8 @@ public class IconVR : MonoBehaviour
         ExitMenaVR.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
         RectTransform RectEx = ExitMenaVR.GetComponent<RectTransform>();
         RectEx.sizeDelta = new Vector2(20f, 20f);
-        ExitMenaVR.GetComponent<Canvas>().renderMode = RenderMode.WorldSpace;
-        CanvasVideo.GetComponent<Canvas>().renderMode = RenderMode.WorldSpace;
+        ExitMenaVR.renderMode = RenderMode.WorldSpace;
+        CanvasVideo.renderMode = RenderMode.WorldSpace;
         CanvasVideo.transform.position = new Vector3(0f, -5f, 35);
         RectTransform RectVid = CanvasVideo.GetComponent<RectTransform>();
         RectVid.sizeDelta = new Vector2(100f, 100f);

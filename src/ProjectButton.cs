@@ -88,7 +88,6 @@ public class ProjectButton : MonoBehaviour
         else if (LoadingApp.activeSelf == false)
         {
             PlayButton.interactable = true;
-            Menaimage.GetComponent<Image>();
             Menaimage.enabled=false;
         }
     }

@@ -713,8 +713,8 @@ public class Sportscategory : MonoBehaviour
         BasketBallob10.SetActive(true);
         yankeeob11.SetActive(true);
         FootBallob7.SetActive(true);
-        BackSport.transform.gameObject.SetActive(true);
-        Geodesic.transform.gameObject.SetActive(false);
+        BackSport.gameObject.SetActive(true);
+        Geodesic.SetActive(false);
         Menu2.SetActive(false);
 
         Debug.Log("Sport is pressed!");
@@ -727,10 +727,10 @@ public class Sportscategory : MonoBehaviour
         Musicob3.SetActive(true);
 
 
-        Geodesic.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(false);
         // The music button hides itself while its tiles are open. MusiBack has to re-show it, or
         // the music category cannot be reached again.
-        MusicB1.transform.gameObject.SetActive(false);
+        MusicB1.gameObject.SetActive(false);
         Musicob3.SetActive(true);
         SphereChange.SetActive(true);
         BackMusic.gameObject.SetActive(true);
@@ -745,9 +745,9 @@ public class Sportscategory : MonoBehaviour
         USEME.SetActive(false);
         Musicob3 = GameObject.Find("Video_Project_Template(Clone)2");
         Musicob3.SetActive(false);
-        Geodesic.transform.gameObject.SetActive(true);
+        Geodesic.SetActive(true);
         // This restores the music button hidden by B1Music.
-        MusicB1.transform.gameObject.SetActive(true);
+        MusicB1.gameObject.SetActive(true);
         SphereChange.SetActive(false);
         BackMusic.gameObject.SetActive(false);
         Menu2.SetActive(true);
@@ -764,7 +764,7 @@ public class Sportscategory : MonoBehaviour
         TimeSquare.SetActive(true);
         Sultan.SetActive(true);
 
-        Geodesic.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(false);
         SphereChange.SetActive(true);
         BackTravle.gameObject.SetActive(true);
         Travelob2.SetActive(true);
@@ -793,7 +793,7 @@ public class Sportscategory : MonoBehaviour
         Travelob2.SetActive(false);
 
 
-        Geodesic.transform.gameObject.SetActive(true);
+        Geodesic.SetActive(true);
         SphereChange.SetActive(false);
         BackTravle.gameObject.SetActive(false);
         Menu2.SetActive(true);
@@ -819,8 +819,8 @@ public class Sportscategory : MonoBehaviour
 
 
      
-        Geodesic.transform.gameObject.SetActive(true);
-        BackSport.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(true);
+        BackSport.gameObject.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
         Debug.Log("BackButton is pressed!");
@@ -832,33 +832,33 @@ public class Sportscategory : MonoBehaviour
     /// </summary>
     public void SportCopa()
     {
-        Geodesic.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(false);
         FootBallob7.SetActive(true);
 
-        BackCopa.transform.gameObject.SetActive(true);
+        BackCopa.gameObject.SetActive(true);
         SphereChange.gameObject.SetActive(true);
         Menu2.SetActive(false);
         // Turns both panels to a world yaw of 60 degrees so they sit beside the featured tile.
         // Because eulerAngles is world rotation, any rotation inherited from a parent is
         // overridden.
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
+        MenaApp.transform.eulerAngles = new Vector3(0, 60, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 60, 0);
     }
 
     public void BacSportCopa()
     {
-        Geodesic.transform.gameObject.SetActive(true);
+        Geodesic.SetActive(true);
         // Tile 6 must still be active here. If the sport back button already hid it, Find returns
         // null.
         FootBallob7 = GameObject.Find("Video_Project_Template(Clone)6");
         FootBallob7.SetActive(false);
-        BackCopa.transform.gameObject.SetActive(false);
+        BackCopa.gameObject.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
         // Resets the panels to an absolute world rotation of (0, 0, 0), not to whatever they had
         // before. For example, a panel placed at a yaw of 15 degrees comes back facing 0, not 15.
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3 (0,0,0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
+        MenaApp.transform.eulerAngles = new Vector3 (0,0,0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 0, 0);
     }
 
     /// <summary>
@@ -867,27 +867,27 @@ public class Sportscategory : MonoBehaviour
     /// </summary>
     public void BtKitt()
     {
-        Geodesic.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(false);
         Animal.SetActive(true);
        
         SphereChange.gameObject.SetActive(true);
         Menu2.SetActive(false);
-        BackKittcat.transform.gameObject.SetActive(true);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
+        BackKittcat.gameObject.SetActive(true);
+        MenaApp.transform.eulerAngles = new Vector3(0, 60, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 60, 0);
     }
 
     public void BckKitt()
     {
-        Geodesic.transform.gameObject.SetActive(true);
+        Geodesic.SetActive(true);
         // Tile 14 must still be active for this lookup to succeed.
         Animal = GameObject.Find("Video_Project_Template(Clone)14");
         Animal.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
-        BackKittcat.transform.gameObject.SetActive(false);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
+        BackKittcat.gameObject.SetActive(false);
+        MenaApp.transform.eulerAngles = new Vector3(0, 0, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 0, 0);
     }
 
     /// <summary>
@@ -895,27 +895,27 @@ public class Sportscategory : MonoBehaviour
     /// </summary>
     public void BtEm777()
     {
-        Geodesic.transform.gameObject.SetActive(false);
+        Geodesic.SetActive(false);
         Emirates.SetActive(true);
     
         SphereChange.gameObject.SetActive(true);
         Menu2.SetActive(false);
-        BackEm777.transform.gameObject.SetActive(true);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
+        BackEm777.gameObject.SetActive(true);
+        MenaApp.transform.eulerAngles = new Vector3(0, 60, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 60, 0);
     }
 
     public void BcEm777()
     {
-        Geodesic.transform.gameObject.SetActive(true);
+        Geodesic.SetActive(true);
         // Tile 20 must still be active here. If BackFlight already hid it, Find returns null.
         Emirates = GameObject.Find("Video_Project_Template(Clone)20");
         Emirates.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
-        BackEm777.transform.gameObject.SetActive(false);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
+        BackEm777.gameObject.SetActive(false);
+        MenaApp.transform.eulerAngles = new Vector3(0, 0, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 0, 0);
     }
 
     /// <summary>
@@ -928,10 +928,10 @@ public class Sportscategory : MonoBehaviour
         Travelob2.SetActive(true);
         SphereChange.gameObject.SetActive(true);
         Menu2.SetActive(false);
-        Geodesic.transform.gameObject.SetActive(false);
-        BackTorifars.transform.gameObject.SetActive(true);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
+        Geodesic.SetActive(false);
+        BackTorifars.gameObject.SetActive(true);
+        MenaApp.transform.eulerAngles = new Vector3(0, 60, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 60, 0);
     }
 
     public void BcTor()
@@ -941,10 +941,10 @@ public class Sportscategory : MonoBehaviour
         Travelob2.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
-        Geodesic.transform.gameObject.SetActive(true);
-        BackTorifars.transform.gameObject.SetActive(false);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
+        Geodesic.SetActive(true);
+        BackTorifars.gameObject.SetActive(false);
+        MenaApp.transform.eulerAngles = new Vector3(0, 0, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 0, 0);
     }
 
     /// <summary>
@@ -955,10 +955,10 @@ public class Sportscategory : MonoBehaviour
         GroupSkydiving.SetActive(true);
         SphereChange.gameObject.SetActive(true);
         Menu2.SetActive(false);
-        Geodesic.transform.gameObject.SetActive(false);
-        BackAdvegru.transform.gameObject.SetActive(true);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 60, 0);
+        Geodesic.SetActive(false);
+        BackAdvegru.gameObject.SetActive(true);
+        MenaApp.transform.eulerAngles = new Vector3(0, 60, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 60, 0);
     }
 
     public void BcAdve()
@@ -968,10 +968,10 @@ public class Sportscategory : MonoBehaviour
         GroupSkydiving.SetActive(false);
         SphereChange.gameObject.SetActive(false);
         Menu2.SetActive(true);
-        Geodesic.transform.gameObject.SetActive(true);
-        BackAdvegru.transform.gameObject.SetActive(false);
-        MenaApp.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
-        VideoDetails.GetComponent<Transform>().eulerAngles = new Vector3(0, 0, 0);
+        Geodesic.SetActive(true);
+        BackAdvegru.gameObject.SetActive(false);
+        MenaApp.transform.eulerAngles = new Vector3(0, 0, 0);
+        VideoDetails.transform.eulerAngles = new Vector3(0, 0, 0);
     }
 
     // Update is called once per frame
