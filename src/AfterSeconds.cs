@@ -25,7 +25,7 @@ public class AfterSeconds : MonoBehaviour
 
     System.Collections.IEnumerator RemoveAfterSeconds(int seconds, GameObject obj)
     {
-        yield return new WaitForSeconds(10);
+        yield return new WaitForSeconds(seconds);
         obj.SetActive(false);
 
     }

@@ -30,7 +30,7 @@ public class LoadingBar : MonoBehaviour
    
     IEnumerator RemoveAfterSeconds(int seconds, GameObject obj)
     {
-        yield return new WaitForSeconds(20);
+        yield return new WaitForSeconds(seconds);
         obj.SetActive(false);
         IconLoading.gameObject.SetActive(true);
         IconMove.gameObject.SetActive(true);
