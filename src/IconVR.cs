@@ -81,13 +81,11 @@ public class IconVR : MonoBehaviour
         ExitMenaVR.transform.position = new Vector3(0, 0, 45);
         // A 20x20 rect at scale 0.6 gives a 12x12 world-space panel, 45 units along z.
         ExitMenaVR.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
-        RectTransform RectEx = ExitMenaVR.GetComponent<RectTransform>();
-        RectEx.sizeDelta = new Vector2(20f, 20f);
+        ExitMenaVR.GetComponent<RectTransform>().sizeDelta = new Vector2(20f, 20f);
         ExitMenaVR.renderMode = RenderMode.WorldSpace;
         CanvasVideo.renderMode = RenderMode.WorldSpace;
         CanvasVideo.transform.position = new Vector3(0f, -5f, 35);
-        RectTransform RectVid = CanvasVideo.GetComponent<RectTransform>();
-        RectVid.sizeDelta = new Vector2(100f, 100f);
+        CanvasVideo.GetComponent<RectTransform>().sizeDelta = new Vector2(100f, 100f);
         // A 100x100 rect at scale 0.05 spans 5x5 world units, 35 units ahead and 5 below the
         // origin.
         CanvasVideo.transform.localScale = new Vector3(0.05f, 0.05f, 0.05f);
