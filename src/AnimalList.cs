@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine.Events;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Headjack;
@@ -33,17 +32,9 @@ public class AnimalList : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        if(Template == null)
-        {
-        }
-         
         // The tag search runs only when Template is already set.
         if (Template != null)
         {
-            if (!Template.gameObject.activeInHierarchy)
-            {
-            }
-         
             // Runs once in Start and finds only active objects tagged AnimalList.
             PageTemplate = GameObject.FindGameObjectsWithTag("AnimalList");
 

@@ -133,17 +133,11 @@ public class Sportscategory : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        if (Template == null)
-        {}
         // All setup, both hiding tiles and wiring buttons, runs only if Template is already
         // assigned when Start runs. If it is null, no button gets a listener, and Start never runs
         // again to retry.
         if (Template != null)
         {
-            if (!Template.activeInHierarchy)
-                {
-
-                }
             // FindGameObjectsWithTag returns only active objects, and returns an empty array when
             // none carry the tag.
             PageTemplate = GameObject.FindGameObjectsWithTag("Clone0");
