@@ -84,7 +84,7 @@ public class FullScreen_Manager : MonoBehaviour
 
 
 
-				Vector2 mousePosScaled = Input.mousePosition;
+				Vector2 mousePos = Input.mousePosition;
 
 
                
@@ -106,7 +106,7 @@ public class FullScreen_Manager : MonoBehaviour
                 // second made outside the bar.
                 if (Input.GetMouseButtonUp(0) && timer < 0.5)
                 {
-                    if (mousePosScaled.x < minX || mousePosScaled.x > maxX || mousePosScaled.y > maxY || mousePosScaled.y < minY)
+                    if (mousePos.x < minX || mousePos.x > maxX || mousePos.y > maxY || mousePos.y < minY)
                     {
                         show = !show;
                     }
@@ -132,9 +132,9 @@ public class FullScreen_Manager : MonoBehaviour
                 // pointer, divided by the bar length. It is not clamped. For example, a 400-unit
                 // bar with the pointer 100 units away gives 0.25.
                 float rat = (1f / Vector2.Distance(barBorders[0].position, barBorders[1].position));
-                float newSeek = rat * Vector2.Distance(barBorders[0].position, mousePosScaled);
+                float newSeek = rat * Vector2.Distance(barBorders[0].position, mousePos);
 
-                if (Input.GetMouseButton(0) && mousePosScaled.x > minX && mousePosScaled.x < maxX && mousePosScaled.y < maxY && mousePosScaled.y > minY)
+                if (Input.GetMouseButton(0) && mousePos.x > minX && mousePos.x < maxX && mousePos.y < maxY && mousePos.y > minY)
                 {
                     timer = 0;
 
